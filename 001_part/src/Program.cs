@@ -1,6 +1,6 @@
 public class Program
 {
-    public static void _Main(string[] args)
+    public static void Main(string[] args)
     {
         Turtle.Init(); //Zainicjuj żółwia
         int a = 10; //Liczba powtorzen
