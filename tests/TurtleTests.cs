@@ -12,7 +12,8 @@ public class TurtleTests
         var timer = new Timer { Interval = 200 };
         timer.Tick += (s, e) => { timer.Stop(); form = Application.OpenForms[0]; form.Close(); };
         timer.Start();
-        show();
+        try { show(); }
+        finally { timer.Dispose(); }
         return form;
     }
 
