@@ -10,8 +10,8 @@ public static class Turtle
     /// <summary>
     /// The pen starts at the canvas centre, half of Width 640 and Height 480.
     /// </summary>
-    static double X = 320;
-    static double Y = 240;
+    static double X = Width / 2;
+    static double Y = Height / 2;
     static int Angle = -90;
 
     /// <summary>
